@@ -8,20 +8,20 @@ namespace ClearServiceData
         {
             // The path resolves against the current working directory, not the executable's
             // folder.
-            var infoTypes = Directory.GetDirectories(".\\Service\\", "*Logs", SearchOption.AllDirectories);
-            var logTypes = Directory.GetDirectories(".\\Service\\", "*wwwroot", SearchOption.AllDirectories);
-            var tmpTypes = Directory.GetDirectories(".\\Service\\", "*tmp", SearchOption.AllDirectories);
+            var logsDirectories = Directory.GetDirectories(".\\Service\\", "*Logs", SearchOption.AllDirectories);
+            var wwwrootDirectories = Directory.GetDirectories(".\\Service\\", "*wwwroot", SearchOption.AllDirectories);
+            var tmpDirectories = Directory.GetDirectories(".\\Service\\", "*tmp", SearchOption.AllDirectories);
 
-            var files = infoTypes.Concat(logTypes).Concat(tmpTypes);
-            foreach (var file in files)
+            var directories = logsDirectories.Concat(wwwrootDirectories).Concat(tmpDirectories);
+            foreach (var directory in directories)
             {
                 try
                 {
                     // A match nested inside an already deleted directory throws here and is
                     // silently skipped.
-                    Directory.Delete(file, true);
+                    Directory.Delete(directory, true);
                     // Printed only after the delete succeeds.
-                    System.Console.WriteLine(file);
+                    System.Console.WriteLine(directory);
                 }
                 catch
                 {
